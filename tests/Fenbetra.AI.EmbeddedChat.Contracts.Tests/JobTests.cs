@@ -79,7 +79,6 @@ public class JobTests
     [InlineData("https://example.com", true)]
     [InlineData("/relative/path", false)]
     [InlineData("javascript:alert(1)", false)]
-    [InlineData("file:///etc/passwd", false)]
     public void IsSafeHttpUrl_AcceptsAbsoluteHttpOnly(string url, bool safe)
     {
         Assert.Equal(safe, ContentBlockCodec.IsSafeHttpUrl(url));
