@@ -16,7 +16,7 @@ public sealed record ContentActionChoice(string Label, string Value);
 /// user typed (still just a message — there is no consent bypass).</param>
 public sealed record ActionContentBlock(
     IReadOnlyList<ContentActionChoice> Choices,
-    string Trust = "model") : ContentBlock
+    string Trust = ContentActionTrustNames.Model) : ContentBlock
 {
     /// <summary>
     /// The tag is fixed per type and shared by the front and back ends, so "action" must not change

@@ -82,14 +82,14 @@ public static class ContentBlockCodec
             // UnknownContentBlock, and ReadBlocks then drops the whole array.
             return kind switch
             {
-                "text" => ReadText(element),
-                "action" => ReadAction(element),
-                "chart" => ReadChart(element),
-                "artifact" => ReadArtifact(element),
-                "file" => ReadFile(element),
-                "table" => ReadTable(element),
-                "citation" => ReadCitation(element),
-                "error" => ReadError(element),
+                ContentBlockKindNames.Text => ReadText(element),
+                ContentBlockKindNames.Action => ReadAction(element),
+                ContentBlockKindNames.Chart => ReadChart(element),
+                ContentBlockKindNames.Artifact => ReadArtifact(element),
+                ContentBlockKindNames.File => ReadFile(element),
+                ContentBlockKindNames.Table => ReadTable(element),
+                ContentBlockKindNames.Citation => ReadCitation(element),
+                ContentBlockKindNames.Error => ReadError(element),
                 _ => new UnknownContentBlock(kind),
             };
         }
@@ -114,8 +114,8 @@ public static class ContentBlockCodec
 
         // A missing trust counts as "model". Only the exact ordinal "platform" relaxes the check,
         // so "Platform" stays strict. The trust string is passed on exactly as received.
-        var trust = Str(e, "trust") ?? "model";
-        var strict = !string.Equals(trust, "platform", StringComparison.Ordinal);
+        var trust = Str(e, "trust") ?? ContentActionTrustNames.Model;
+        var strict = !string.Equals(trust, ContentActionTrustNames.Platform, StringComparison.Ordinal);
 
         var choices = new List<ContentActionChoice>(choicesEl.GetArrayLength());
         foreach (var c in choicesEl.EnumerateArray())
