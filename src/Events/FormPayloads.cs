@@ -25,7 +25,7 @@ public sealed record FormSubmittedPayload(
 
 /// <summary>
 /// Payload for the <see cref="ChatRunEventKind.FormCancelled"/> event. The <see cref="Reason"/>
-/// vocabulary is fixed by Phase 19 §8.6: <c>"user_cancelled"</c>, <c>"new_turn"</c>,
+/// vocabulary is fixed: <c>"user_cancelled"</c>, <c>"new_turn"</c>,
 /// <c>"timeout"</c>. Consumers may switch on the literal — adding a new reason is a breaking
 /// wire change.
 /// </summary>

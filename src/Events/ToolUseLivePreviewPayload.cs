@@ -3,7 +3,7 @@ namespace Fenbetra.AI.EmbeddedChat.Contracts.Events;
 /// <summary>
 /// Payload for <see cref="ChatRunEventKind.ToolUseLivePreview"/> — announces which live-preview
 /// surface a bridge tool wants the renderer to mount for the in-flight call identified by
-/// <see cref="ToolUseId"/>. The renderer (Phase 19 chat panel, MCP App-style host, or any other
+/// <see cref="ToolUseId"/>. The renderer (chat panel, MCP App-style host, or any other
 /// consumer of <see cref="ChatRunEvent"/>) inspects <see cref="Kind"/> and dispatches to the
 /// matching ViewKit fragment:
 /// <list type="bullet">
