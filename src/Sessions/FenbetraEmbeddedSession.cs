@@ -12,7 +12,7 @@ public sealed record FenbetraEmbeddedSession
     /// Fenbetra session, containing access information and bootstrap information
     /// </summary>
     /// <param name="AccessToken">Access token for user</param>
-    /// <param name="AccessTokenExpiresAt">Time this tooken expires</param>
+    /// <param name="AccessTokenExpiresAt">Time this token expires</param>
     /// <param name="RefreshAfter">Time to refresh session</param>
     /// <param name="Bootstrap">Data bootstrap session to create client context</param>
     [JsonConstructor]
@@ -38,7 +38,7 @@ public sealed record FenbetraEmbeddedSession
     public string AccessToken { get; init; }
 
     /// <summary>
-    /// Time this tooken expires
+    /// Time this token expires
     /// </summary>
     public DateTimeOffset AccessTokenExpiresAt { get; init; }
 
@@ -75,7 +75,7 @@ public sealed record FenbetraEmbeddedSession
     /// </summary>
     /// <param name="accessToken">Access token for user</param>
     /// <param name="refreshAfter">Time to refresh session</param>
-    /// <param name="bootstrap">Data bootstrap sesion to create client context</param>
+    /// <param name="bootstrap">Data bootstrap session to create client context</param>
     public FenbetraEmbeddedSession(
         string accessToken,
         DateTimeOffset refreshAfter,
